@@ -38,7 +38,7 @@ namespace WpfControlLibrary1
         private static Assembly CurrentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
         {
             int firstComma = args.Name.IndexOf(',');
-            string dllName = args.Name.Substring(0, firstComma) + ".dll";
+            string dllName = (firstComma < 0 ? args.Name : args.Name.Substring(0, firstComma)) + ".dll";
 
             if (dllName.Contains("Telerik"))
             {

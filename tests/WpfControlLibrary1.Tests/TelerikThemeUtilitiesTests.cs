@@ -22,6 +22,7 @@ namespace WpfControlLibrary1.Tests
 
         [Theory]
         [InlineData("Telerik.Windows.Controls.Missing, Culture=neutral")]
+        [InlineData("Telerik.Windows.Controls.Missing")]
         [InlineData("Some.Other.Assembly, Culture=neutral")]
         public void Initialize_LeavesNamesWithoutEmbeddedTelerikAssemblyUnresolved(string name)
         {
