@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using TelerikThemeUtilities = WpfControlLibrary1.TelerikThemeUtilities;
 
 namespace WpfControlLibrary1 {
   /// <summary>
