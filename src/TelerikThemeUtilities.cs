@@ -54,8 +54,7 @@ namespace WpfControlLibrary1
 
                     byte[] block = new byte[byteStream.Length];
                     byteStream.Read(block, 0, block.Length);
-                    Assembly assembly = Assembly.Load(block);
-                    return assembly;
+                    return Assembly.Load(block);
                 }
             }
 
